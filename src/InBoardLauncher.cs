@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 // Bu baslatici yanindaki Windows/InBoard.exe'i baslatir; yanindaki Windows
@@ -33,9 +34,11 @@ internal static class InBoardLauncher
       psi.UseShellExecute = false;
       foreach (string a in args)
       {
-          // Arguments containing a space are wrapped in quotes so the child still receives each as
-          // one argument; others pass as typed, joined by single spaces.
-          psi.Arguments += (psi.Arguments.Length > 0 ? " " : "") + (a.Contains(" ") ? "\"" + a + "\"" : a);
+          // Arguments that are empty or contain a space, tab or quote are wrapped in quotes, with each
+          // quote and the backslashes before a quote or the end escaped, so the child still receives
+          // each as one argument; others pass as typed, joined by single spaces.
+          psi.Arguments += (psi.Arguments.Length > 0 ? " " : "") + (a.Length > 0 && a.IndexOfAny(new char[] { ' ', '\t', '"' }) < 0 ? a
+            : "\"" + Regex.Replace(a, @"(\\*)(?=""|\z)", "$1$1").Replace("\"", "\\\"") + "\"");
       }
       // The launcher does not wait; it exits right after starting the child.
       Process.Start(psi);
